@@ -96,6 +96,10 @@ namespace ANCalc.Tests
 			Assert.Equal("115.00", Text("m_beschaffung"));
 			Leave("m_frachtkosten", "15");
 			Assert.Equal("15.00", Text("m_frachtkosten"));
+
+			KeyUp("m_frachtkosten", "");
+			Assert.Equal("100.00", Text("m_beschaffung"));
+			Assert.Equal("100.00", Text("m_vk_netto"));
 		}
 
 		[Fact]
@@ -105,11 +109,18 @@ namespace ANCalc.Tests
 			KeyUp("m_steuer_umweltpauschale", "2");
 			Assert.Equal("4.00", Text("m_umweltpauschale"));
 			Assert.Equal("204.00", Text("m_beschaffung"));
+
+			KeyUp("m_steuer_umweltpauschale", "");
+			Assert.Equal("0.00", Text("m_umweltpauschale"));
+			Assert.Equal("200.00", Text("m_beschaffung"));
 		}
 
 		[Fact]
 		public void Diverses()
 		{
+			Leave("m_zuschlag", "0");
+			Assert.Equal("0.00", Text("m_zuschlag_prozent"));
+
 			KeyUp("m_ek_netto", "200");
 			Leave("m_zuschlag", "10");
 			Assert.Equal("5.00", Text("m_zuschlag_prozent"));
@@ -118,11 +129,18 @@ namespace ANCalc.Tests
 			Leave("m_zuschlag_prozent", "10");
 			Assert.Equal("20.00", Text("m_zuschlag"));
 			Assert.Equal("220.00", Text("m_beschaffung"));
+
+			Leave("m_zuschlag", "");
+			Assert.Equal("0.00", Text("m_zuschlag_prozent"));
+			Assert.Equal("200.00", Text("m_beschaffung"));
 		}
 
 		[Fact]
 		public void Aufschlag()
 		{
+			Leave("m_aufschlag", "0");
+			Assert.Equal("0.00", Text("m_aufschlag_prozent"));
+
 			KeyUp("m_ek_netto", "100");
 			Leave("m_aufschlag", "25");
 			Assert.Equal("25.00", Text("m_aufschlag_prozent"));
@@ -131,6 +149,11 @@ namespace ANCalc.Tests
 			Leave("m_aufschlag_prozent", "50");
 			Assert.Equal("50.00", Text("m_aufschlag"));
 			Assert.Equal("150.00", Text("m_vk_netto"));
+
+			Leave("m_aufschlag", "");
+			Assert.Equal("0.00", Text("m_aufschlag_prozent"));
+			Assert.Equal("100.00", Text("m_vk_netto"));
+			Assert.Equal("120.00", Text("m_vk_brutto"));
 		}
 
 		[Fact]
@@ -141,6 +164,9 @@ namespace ANCalc.Tests
 			Assert.Equal("105.00", Text("m_vk_netto"));
 			Leave("m_verkauffracht", "5");
 			Assert.Equal("5.00", Text("m_verkauffracht"));
+
+			KeyUp("m_verkauffracht", "");
+			Assert.Equal("100.00", Text("m_vk_netto"));
 		}
 
 		[Fact]

@@ -752,7 +752,7 @@ namespace ANCalc
 			}
 			catch (Exception)
 			{
-				return;	
+				frachtkosten = 0.0;
 			}
 			
 			CalcBeschaffung();			
@@ -780,7 +780,7 @@ namespace ANCalc
 			}
 			catch (Exception)
 			{
-				return;	
+				umweltpauschale = 0.0;
 			}
 
 			umweltpauschale = (ek_netto / 100) * umweltpauschale;
@@ -824,10 +824,15 @@ namespace ANCalc
 			}
 			catch (Exception)
 			{
-				return;	
+				zuschlag = 0.0;
 			}
 
-			double prozent = (zuschlag*100) / ek_netto;
+			double prozent = 0;
+
+			if (ek_netto != 0)
+			{
+				prozent = (zuschlag*100) / ek_netto;
+			}
 
 			m_zuschlag_prozent.Text = prozent.ToString("#0.00");
 
@@ -879,10 +884,15 @@ namespace ANCalc
 			}
 			catch (Exception)
 			{
-				return;	
+				aufschlag = 0.0;
 			}
 
-			double prozent = (aufschlag*100) / beschaffung;
+			double prozent = 0;
+
+			if (beschaffung != 0)
+			{
+				prozent = (aufschlag*100) / beschaffung;
+			}
 
 			m_aufschlag_prozent.Text = prozent.ToString("#0.00");
 
@@ -926,7 +936,7 @@ namespace ANCalc
 			}
 			catch (Exception)
 			{
-				return;	
+				verkauffracht = 0.0;
 			}
 
 			CalcErg();
